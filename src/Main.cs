@@ -62,13 +62,13 @@ namespace SkladovaEvidence
                     case "FyzOsoby":
                         i = 10104;
                         Zakaznici zkFyzForm = new Zakaznici(util, EnZakaznici.fyzOsoby);
-                        zkFyzForm.Name = "Fyzické osoby";
+                        zkFyzForm.Text = "Fyzické osoby";
                         LForm.Add(zkFyzForm);
                         break;
                     case "PravOsoby":
                         i = 10104;
                         Zakaznici zkPravForm = new Zakaznici(util, EnZakaznici.pravOsoby);
-                        zkPravForm.Name = "Právnické osoby";
+                        zkPravForm.Text = "Právnické osoby";
                         LForm.Add(zkPravForm);
                         break;
                     case "Dodavatele":

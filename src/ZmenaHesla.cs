@@ -1,6 +1,6 @@
 /*
  * Lets the signed-in user replace their stored password. OK runs UlozData, which first checks that
- * the old entry passed through util.Sifr equals util.ClsUziv.sHeslo, then that the new password is
+ * the old entry equals util.ClsUziv.sHeslo (kept decrypted by Login), then that the new password is
  * non-empty and matches its repeat. It then gets a command from util.PripojDb, updates tuzivatele
  * for util.ClsUziv.iId and commits the command's transaction. Every outcome is reported through
  * util.PisLog, and util.OdpojDb runs on every path. Storno only clears the three boxes and leaves
@@ -213,9 +213,8 @@ namespace SkladovaEvidence
             try
             {
                 iKrok = 13101;
-                // The entry goes through the same Sifr used when saving the new password, so it is
-                // compared in the stored form.
-                if (util.Sifr(tbHesloPuvodni.Text) != util.ClsUziv.sHeslo)
+                // Login keeps sHeslo decrypted, so the entry is compared as typed.
+                if (tbHesloPuvodni.Text != util.ClsUziv.sHeslo)
                 {
                     util.PisLog("Chybně vyplněné původní heslo.", true, 
                         System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -263,6 +262,7 @@ namespace SkladovaEvidence
                 // The update is committed on the transaction that PripojDb attached to the
                 // command.
                 vprikaz.Transaction.Commit();
+                util.ClsUziv.sHeslo = tbHeslo.Text;
                 // Cleared only after a successful commit, so on any error the user keeps what they
                 // typed.
                 tbHeslo.Text = tbHesloPuvodni.Text = tbHesloZnovu.Text = "";

@@ -469,7 +469,6 @@ namespace SkladovaEvidence {
       label1.TabIndex=117;
       label1.Text="Množství:";
       // nuMnozstvi
-      nuMnozstvi.Hexadecimal=true;
       nuMnozstvi.Location=new System.Drawing.Point(97,104);
       nuMnozstvi.Name="nuMnozstvi";
       nuMnozstvi.Size=new System.Drawing.Size(108,20);
