@@ -125,6 +125,14 @@ namespace SkladovaEvidence.Tests
             return new Util();
         }
 
+        // a user without rights, added beside the seeded administrator, and logged in
+        internal static Util PrihlasNoveho(Okna pOkna, string pLogin, string pHeslo)
+        {
+            Util admin = Prihlas(pOkna);
+            Sql("insert into tuzivatele (login, loginupper, heslo) values (@p0, upper(@p0), @p1)", pLogin, admin.Sifr(pHeslo));
+            return Prihlas(pOkna, pLogin, pHeslo);
+        }
+
         internal static T Ukaz<T>(T pForm) where T : Form
         {
             pForm.Show();

@@ -44,9 +44,7 @@ namespace SkladovaEvidence.Tests
         {
             Gui(okna =>
             {
-                Util admin = Prihlas(okna);
-                Sql("insert into tuzivatele (login, loginupper, heslo) values ('host', 'HOST', @p0)", admin.Sifr("host"));
-                Util host = Prihlas(okna, "host", "host");
+                Util host = PrihlasNoveho(okna, "host", "host");
                 using (var z = Ukaz(new Zbozi(host)))
                 {
                     Klik(z, "btnVlozit");
@@ -65,9 +63,7 @@ namespace SkladovaEvidence.Tests
         {
             Gui(okna =>
             {
-                Util admin = Prihlas(okna);
-                Sql("insert into tuzivatele (login, loginupper, heslo) values ('mena', 'MENA', @p0)", admin.Sifr("stare"));
-                Util util = Prihlas(okna, "mena", "stare");
+                Util util = PrihlasNoveho(okna, "mena", "stare");
                 using (var z = Ukaz(new ZmenaHesla(util)))
                 {
                     Text(z, "tbHesloPuvodni", "spatne");
