@@ -154,7 +154,7 @@ namespace SkladovaEvidence
         private void Main_FormClosing(object sender, FormClosingEventArgs e)
         {
             System.Text.StringBuilder LzetiNeuloziti = new System.Text.StringBuilder();
-            foreach (Form forma in LForm)
+            foreach (Form forma in LForm.ToArray()) // zavřená okna se ze seznamu vyřazují
             {
                 IForm fm = (IForm)forma;
                 if (!fm.LzeUkoncit)
@@ -168,6 +168,7 @@ namespace SkladovaEvidence
                 {
                     fm.Konec = true;
                     forma.Close();
+                    LForm.Remove(forma);
                 }
             }
         }

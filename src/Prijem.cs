@@ -275,6 +275,7 @@ namespace SkladovaEvidence
             try
             {
                 cislo_obd = CISLO_OBD + 1;
+                prijem = ""; // text příjmu se skládá při každém uložení znovu
 
                 if (cbDodavatel.Text == "")
                 {
@@ -301,19 +302,29 @@ namespace SkladovaEvidence
 
                     cislo_obd = CISLO_OBD + 2;
 
-                    if (!util.PripojDb(out cmd, out chybTxt))
+                    // všechny položky i příjem se ukládají v jedné transakci
+                    if ((cmd == null) && !util.PripojDb(out cmd, out chybTxt))
                     {
                         cislo_obd = CISLO_OBD + 3;
                         util.PisLog("Příjem " + cislo_obd + ": " + chybTxt, true, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
 
+                    i = 0;
+                    index = -1;
                     foreach (System.Data.DataRow row in tabZbo.Rows)
                     {
                         if (row["nazev"].ToString() == this.Controls["cbZbozi" + j].Text.Trim())
                             index = i;
 
                         i++;
+                    }
+
+                    if (index < 0) // kontrola, jestli je zboží v seznamu
+                    {
+                        util.PisLog("zboží musí být vybráno ze seznamu.", true, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        this.Controls["cbZbozi" + j].Focus();
+                        return false;
                     }
 
                     mnozstviSkladem = Convert.ToInt32(tabZbo.Rows[index]["mnozstvi"]);
@@ -326,10 +337,9 @@ namespace SkladovaEvidence
                     cmd.Parameters.Add("@kdyzmenil", System.Data.SqlDbType.DateTime).Value = util.KdyZmenil;
                     cmd.Parameters.Add("@nazev", System.Data.SqlDbType.VarChar, 100).Value = this.Controls["cbZbozi" + j].Text.Trim();
                     cmd.ExecuteNonQuery();
-                    cmd.Transaction.Commit();
+                    tabZbo.Rows[index]["mnozstvi"] = mnozstviSkladem + Convert.ToInt32(this.Controls["nuMnozstvi" + j].Text.Trim()); // pro další řádek se stejným zbožím
                     cmd.CommandText = "";
                     cmd.Parameters.Clear();
-                    cmd = null;
 
                     // skládání textu příjmu
                     prijem = prijem + (prijem = "Zboží: " + this.Controls["cbZbozi" + j].Text.Trim() + " Množství: " + this.Controls["nuMnozstvi" + j].Text.Trim() + " Cena: " + this.Controls["tbCena" + j].Text.Trim() + " | ");
@@ -340,7 +350,7 @@ namespace SkladovaEvidence
 
                 cislo_obd = CISLO_OBD + 100;
 
-                if (!util.PripojDb(out cmd, out chybTxt))
+                if ((cmd == null) && !util.PripojDb(out cmd, out chybTxt))
                 {
                     cislo_obd = CISLO_OBD + 101;
                     util.PisLog("Příjem " + cislo_obd + ": " + chybTxt, true, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -368,6 +378,7 @@ namespace SkladovaEvidence
             finally
             {
                 util.OdpojDb(cmd);
+                tabZbo.RejectChanges(); // po neuloženém příjmu vrací množství ze skladu
             }
         }
 

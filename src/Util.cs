@@ -53,7 +53,7 @@ namespace SkladovaEvidence
           // Uživatel dosud nemá přístup do databáze a nebyla spuštěna procedura pro založení přístupu do databáze
 
           iRadek = 20105;
-          if (frmLogin.ShowDialog() != DialogResult.OK)
+          if (frmLogin.DialogResult != DialogResult.OK)
             Environment.Exit(iRadek);
 
           // Načtení atributů uživatele
@@ -599,7 +599,8 @@ namespace SkladovaEvidence
           return false;
         }
 
-        sqlCommand.CommandText = "update or insert into tnastaveni (iduziv, nazev, hodnota, kdozmenil) values (@iduziv, @nazev, @hodnota, @kdozmenil) matching (iduziv, nazev)";
+        sqlCommand.CommandText = "merge into tnastaveni as t using (select @iduziv as iduziv, @nazev as nazev) as s on (t.iduziv = s.iduziv and t.nazev = s.nazev) " +
+          "when matched then update set hodnota = @hodnota, kdozmenil = @kdozmenil when not matched then insert (iduziv, nazev, hodnota, kdozmenil) values (@iduziv, @nazev, @hodnota, @kdozmenil);";
         sqlCommand.Parameters.Add("@iduziv", SqlDbType.Int).Value = pIdUziv;
         sqlCommand.Parameters.Add("@nazev", SqlDbType.VarChar, 100).Value = pNazev.ToUpper();
         sqlCommand.Parameters.Add("@hodnota", SqlDbType.VarChar, 8000).Value = pHodnota;
@@ -635,7 +636,7 @@ namespace SkladovaEvidence
 
       for (i = 0; i < pRadek.Length; i++)
       {
-        if ((pRadek[i] == '"') && ((i == (pRadek.Length - 1)) || (pRadek[i + 1] != '"')))
+        if ((pRadek[i] == '"') && (!bUvnitFraze || (i == (pRadek.Length - 1)) || (pRadek[i + 1] != '"')))
         { // uvozovky
 
           bUvnitFraze = !bUvnitFraze;

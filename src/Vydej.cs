@@ -311,6 +311,7 @@ namespace SkladovaEvidence
 			{
 				
 				int zbo = cbZbozi0.SelectedIndex;
+				if (zbo < 0) return; // zboží napsané, ne vybrané, se kontroluje při uložení
 				int mnozstvi = (Int32)tabZbo.Rows[zbo]["mnozstvi"];
 				
 				if (Convert.ToInt32(nuMnozstvi0.Text) > mnozstvi) { util.PisLog("Vložené množství je větší něž skladové množství.", true, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); }
@@ -338,6 +339,7 @@ namespace SkladovaEvidence
 				
 				String hledejzbo = "nazev" + " = '" + naz.Replace("'", "''") + "'";
 				DataRow[] hledanyzbo = tabZbo.Select(hledejzbo);
+				if (hledanyzbo.Length == 0) return; // zboží není v seznamu, kontroluje se při uložení
 				int mns = Convert.ToInt32(hledanyzbo[0][4]);
 				String mn = this.Controls["nuMnozstvi" + i].Text.Trim();
 				
@@ -424,6 +426,7 @@ namespace SkladovaEvidence
 			{
 
 				errlocation = 10101;
+				vydej = ""; // text výdeje se skládá při každém uložení znovu
 				
 				// Je vložen výdej? zjisteni zda zákazník s rozbalovací nabidkou
 				if (cbZakaznik.Text == "")
@@ -454,14 +457,16 @@ namespace SkladovaEvidence
 
 					errlocation = 10102;
 
-					// Aktualizace zbozi
-					if (!util.PripojDb(out cmdGet, out chyba))
+					// Aktualizace zbozi, všechny položky i výdej v jedné transakci
+					if ((cmdGet == null) && !util.PripojDb(out cmdGet, out chyba))
 					{
 						errlocation = 100103;
 						util.PisLog("Příjem " + errlocation + ": " + chyba, true, MessageBoxButtons.OK, MessageBoxIcon.Error);
 						return false;
 					}
 
+					i = 0;
+					index = -1;
 					foreach (DataRow ido in tabZbo.Rows)
 					{
 						
@@ -470,8 +475,24 @@ namespace SkladovaEvidence
 						i++;
 					}
 
+					// Je zboží v seznamu?
+					if (index < 0)
+					{
+						util.PisLog("zboží musí být vybráno ze seznamu.", true, MessageBoxButtons.OK, MessageBoxIcon.Error);
+						this.Controls["cbZbozi" + u].Focus();
+						return false;
+					}
+
 					// Zjisteni mnozstvi ve skladu
 					mnozstviSkladem = Convert.ToInt32(tabZbo.Rows[index]["mnozstvi"]);
+
+					// Je dost zboží ve skladu?
+					if (Convert.ToInt32(this.Controls["nuMnozstvi" + u].Text.Trim()) > mnozstviSkladem)
+					{
+						util.PisLog("Vložené množství je větší něž skladové množství.", true, MessageBoxButtons.OK, MessageBoxIcon.Error);
+						this.Controls["nuMnozstvi" + u].Focus();
+						return false;
+					}
 					
 					cmdGet.CommandText = "update tzbozi set MNOZSTVI = @mnozstvi, KDOZMENIL = @kdozmenil, KDYZMENIL = @kdyzmenil where NAZEV = @nazev";
 					
@@ -482,11 +503,11 @@ namespace SkladovaEvidence
 
 					cmdGet.ExecuteNonQuery();
 
-					cmdGet.Transaction.Commit();
+					// další řádek se stejným zbožím počítá s novým množstvím
+					tabZbo.Rows[index]["mnozstvi"] = mnozstviSkladem - Convert.ToInt32(this.Controls["nuMnozstvi" + u].Text.Trim());
 
 					cmdGet.CommandText = "";
 					cmdGet.Parameters.Clear();
-					cmdGet = null;
 
 					vydej = vydej + (vydej = "Zboží: " + this.Controls["cbZbozi" + u].Text.Trim() + " Množství: " + this.Controls["nuMnozstvi" + u].Text.Trim() + " Cena: " + this.Controls["tbCena" + u].Text.Trim()) + " | ";
 					
@@ -498,7 +519,7 @@ namespace SkladovaEvidence
 				errlocation = 10200;
 
 				// Aktualizace vydej
-				if (!util.PripojDb(out cmdGet, out chyba))
+				if ((cmdGet == null) && !util.PripojDb(out cmdGet, out chyba))
 				{
 					
 					errlocation = 90201;
@@ -535,6 +556,7 @@ namespace SkladovaEvidence
 			finally
 			{
 				util.OdpojDb(cmdGet, null);
+				tabZbo.RejectChanges(); // po neuloženém výdeji vrací množství ze skladu
 			}
 			
 		}

@@ -218,7 +218,7 @@ namespace SkladovaEvidence
                 {
                     util.PisLog("Chybně vyplněné původní heslo.", true, 
                         System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                    tbHeslo.Focus();
+                    tbHesloPuvodni.Focus();
                     return false;
                 }
 

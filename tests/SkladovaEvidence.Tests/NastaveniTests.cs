@@ -16,8 +16,7 @@ namespace SkladovaEvidence.Tests
                 Dtb(false);
                 okna.Dialogy.Enqueue(f => Klik(f, "btnOK"));
                 okna.Dialogy.Enqueue(f => { Text(f, "tbServer", "/var/run/postgresql"); Text(f, "tbDatabaze", "skladova_test"); Klik(f, "btnOK"); });
-                okna.Dialogy.Enqueue(Login("admin", "admin"));
-                Util util = Prihlas(okna); // the given code shows the log-in twice on a first start
+                Util util = Prihlas(okna);
                 Assert.Equal("admin", util.ClsUziv.sLogin);
                 Assert.StartsWith("NactiDtb 2201: Nebyl nalezen soubor", okna.Zpravy[0]);
                 Assert.Equal("Server musí být zadán.", okna.Zpravy[1]);

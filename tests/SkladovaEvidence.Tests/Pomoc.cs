@@ -163,13 +163,14 @@ namespace SkladovaEvidence.Tests
         }
     }
 
-    // Answers the modal windows that the program shows during a test: every message box with Yes
-    // (its text kept in Zpravy), any other dialog with the next action queued in Dialogy.
+    // Answers the modal windows that the program shows during a test: every message box with Odpoved,
+    // Yes unless set (its text kept in Zpravy), any other dialog with the next action queued in Dialogy.
     sealed class Okna : IDisposable
     {
         internal readonly List<string> Zpravy = new List<string>();
         internal readonly Queue<Action<Form>> Dialogy = new Queue<Action<Form>>();
         internal Exception Chyba;
+        internal DialogResult Odpoved = DialogResult.Yes;
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         bool bDialog;
 
@@ -188,7 +189,7 @@ namespace SkladovaEvidence.Tests
                 {
                     if (f.DialogResult != DialogResult.None) continue;
                     Zpravy.Add(Pomoc.Pole<string>(f, "msgbox_text"));
-                    f.DialogResult = DialogResult.Yes;
+                    f.DialogResult = Odpoved;
                 }
                 else if (!bDialog && Dialogy.Count > 0)
                 {

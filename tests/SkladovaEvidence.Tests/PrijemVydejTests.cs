@@ -46,6 +46,22 @@ namespace SkladovaEvidence.Tests
                     okna.Dialogy.Enqueue(f => { historie = Sloupec(f, "tab", "kdo"); f.Close(); });
                     Klik(p, "btnHistorie");
                     Assert.Equal(new[] { "Pila Hrubý", "Starší" }, historie);
+
+                    // a name not in the list, then the same goods twice: nothing is received until every row is right
+                    okna.Zpravy.Clear();
+                    Text(p, "cbDodavatel", "Pila Hrubý");
+                    Text(p, "cbZbozi0", "Prkno");
+                    Text(p, "nuMnozstvi0", "1");
+                    Klik(p, "btnPridej");
+                    p.Controls["cbZbozi1"].Text = "Prkna";
+                    p.Controls["nuMnozstvi1"].Text = "2";
+                    Klik(p, "btnOK");
+                    Assert.Equal(new[] { "zboží musí být vybráno ze seznamu." }, okna.Zpravy);
+                    Assert.Equal(15, Sql("select mnozstvi from tzbozi where nazev = 'Prkno'"));
+                    p.Controls["cbZbozi1"].Text = "Prkno";
+                    Klik(p, "btnOK");
+                    Assert.Equal(18, Sql("select mnozstvi from tzbozi where nazev = 'Prkno'"));
+                    Assert.Equal("Zboží: Prkno Množství: 1 Cena:  | Zboží: Prkno Množství: 2 Cena:  | ", Sql("select prijem from tprijem where dodavatel = 'Pila Hrubý' order by id desc"));
                 }
             });
         }
@@ -93,6 +109,26 @@ namespace SkladovaEvidence.Tests
                     okna.Dialogy.Enqueue(f => { historie = Sloupec(f, "tab", "kdo"); f.Close(); });
                     Klik(v, "btnHistorie");
                     Assert.Equal(new[] { "Stavby s.r.o.", "Starší" }, historie);
+
+                    // typed names, more than is in stock, then the same goods twice: nothing is issued until every row is right
+                    okna.Zpravy.Clear();
+                    var mnozstvi0 = Pole<NumericUpDown>(v, "nuMnozstvi0");
+                    Text(v, "cbZakaznik", "Stavby s.r.o.");
+                    Text(v, "cbZbozi0", "Cem");
+                    mnozstvi0.Value = 30;
+                    Klik(v, "btnPridej");
+                    v.Controls["cbZbozi1"].Text = "Cemen";
+                    ((NumericUpDown)v.Controls["nuMnozstvi1"]).Value = 1;
+                    Text(v, "cbZbozi0", "Cement");
+                    Klik(v, "btnOK");
+                    Text(v, "nuMnozstvi0", "20");
+                    Klik(v, "btnOK");
+                    Assert.Equal(new[] { "Vložené množství je větší něž skladové množství.", "zboží musí být vybráno ze seznamu." }, okna.Zpravy);
+                    Assert.Equal(25, Sql("select mnozstvi from tzbozi where nazev = 'Cement'"));
+                    v.Controls["cbZbozi1"].Text = "Cement";
+                    Klik(v, "btnOK");
+                    Assert.Equal(4, Sql("select mnozstvi from tzbozi where nazev = 'Cement'"));
+                    Assert.Equal("Zboží: Cement Množství: 20 Cena:  | Zboží: Cement Množství: 1 Cena:  | ", Sql("select vydej from tvydej where zakaznik = 'Stavby s.r.o.' order by id desc"));
                 }
             });
         }
