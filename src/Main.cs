@@ -153,7 +153,7 @@ namespace SkladovaEvidence
 
         private void Main_FormClosing(object sender, FormClosingEventArgs e)
         {
-            System.Text.StringBuilder LzetiNeuloziti = new System.Text.StringBuilder();
+            System.Text.StringBuilder NeulozenaOkna = new System.Text.StringBuilder();
             foreach (Form forma in LForm.ToArray()) // zavřená okna se ze seznamu vyřazují
             {
                 IForm fm = (IForm)forma;
@@ -162,7 +162,7 @@ namespace SkladovaEvidence
                     forma.Show();
                     forma.BringToFront();
                     e.Cancel = true;
-                    LzetiNeuloziti.AppendLine(forma.Text);
+                    NeulozenaOkna.AppendLine(forma.Text);
                 }
                 else
                 {

@@ -12,7 +12,7 @@ namespace SkladovaEvidence {
     private Util util;
     private System.Data.DataColumn dataColumn3;
     private System.Windows.Forms.Label labPocet;
-    private System.Windows.Forms.Button btnNahrad;
+    private System.Windows.Forms.Button btnNahrat;
     private System.Windows.Forms.Label label1;
     private System.Windows.Forms.NumericUpDown nuMnozstvi;
     private System.Windows.Forms.Label label5;
@@ -66,11 +66,11 @@ namespace SkladovaEvidence {
 
     public bool Konec { set { bKonec=value; } }
     
-    private void Zbozí_FormClosing(object sender,FormClosingEventArgs e) {
+    private void Zbozi_FormClosing(object sender,FormClosingEventArgs e) {
       if (e.Cancel=!bKonec) Hide();
     }
 
-    private void Zbozí_Load(object sender,EventArgs e) {
+    private void Zbozi_Load(object sender,EventArgs e) {
       btnOK.Location=btnZavritHist.Location=btnVlozit.Location;
       btnStorno.Location=btnUpravit.Location;
       NactiData();
@@ -85,7 +85,7 @@ namespace SkladovaEvidence {
         btnObnovit.Visible=
         btnHistorie.Visible=!value;
         btnZrusit.Visible=
-        btnNahrad.Visible=
+        btnNahrat.Visible=
         btnUpravit.Visible=
         btnVlozit.Visible=!chbZrusene.Checked && !value;
       }
@@ -96,7 +96,7 @@ namespace SkladovaEvidence {
       set {
         btnZavritHist.Visible=bHistorie=value;
         btnZrusit.Visible=
-        btnNahrad.Visible=
+        btnNahrat.Visible=
         btnUpravit.Visible=
         btnVlozit.Visible=!chbZrusene.Checked && !value;
         btnHistorie.Visible=chbZrusene.Visible=!value;
@@ -168,7 +168,7 @@ namespace SkladovaEvidence {
     }
 
     private void chbZrusene_CheckedChanged(object sender,EventArgs e) {
-      btnNahrad.Visible=btnZrusit.Visible=btnUpravit.Visible=btnVlozit.Visible=!chbZrusene.Checked;
+      btnNahrat.Visible=btnZrusit.Visible=btnUpravit.Visible=btnVlozit.Visible=!chbZrusene.Checked;
       NactiData();
     }
 
@@ -404,7 +404,7 @@ namespace SkladovaEvidence {
       System.ComponentModel.ComponentResourceManager resources=new System.ComponentModel.ComponentResourceManager(typeof(Zbozi));
       dataColumn3=new System.Data.DataColumn();
       labPocet=new System.Windows.Forms.Label();
-      btnNahrad=new System.Windows.Forms.Button();
+      btnNahrat=new System.Windows.Forms.Button();
       label1=new System.Windows.Forms.Label();
       nuMnozstvi=new System.Windows.Forms.NumericUpDown();
       label5=new System.Windows.Forms.Label();
@@ -453,14 +453,14 @@ namespace SkladovaEvidence {
       labPocet.Name="labPocet";
       labPocet.Size=new System.Drawing.Size(0,13);
       labPocet.TabIndex=119;
-      // btnNahrad
-      btnNahrad.Location=new System.Drawing.Point(267,128);
-      btnNahrad.Name="btnNahrad";
-      btnNahrad.Size=new System.Drawing.Size(156,23);
-      btnNahrad.TabIndex=118;
-      btnNahrad.Text="Nahrát zboží";
-      btnNahrad.UseVisualStyleBackColor=true;
-      btnNahrad.Click+=new System.EventHandler(btnNahrat_Click);
+      // btnNahrat
+      btnNahrat.Location=new System.Drawing.Point(267,128);
+      btnNahrat.Name="btnNahrat";
+      btnNahrat.Size=new System.Drawing.Size(156,23);
+      btnNahrat.TabIndex=118;
+      btnNahrat.Text="Nahrát zboží";
+      btnNahrat.UseVisualStyleBackColor=true;
+      btnNahrat.Click+=new System.EventHandler(btnNahrat_Click);
       // label1
       label1.AutoSize=true;
       label1.Location=new System.Drawing.Point(37,108);
@@ -667,7 +667,7 @@ namespace SkladovaEvidence {
       tbNazev.TabIndex=101;
       // panel1
       panel1.Controls.Add(labPocet);
-      panel1.Controls.Add(btnNahrad);
+      panel1.Controls.Add(btnNahrat);
       panel1.Controls.Add(label1);
       panel1.Controls.Add(nuMnozstvi);
       panel1.Controls.Add(label5);
@@ -700,8 +700,8 @@ namespace SkladovaEvidence {
       Icon=(System.Drawing.Icon)resources.GetObject("$this.Icon");
       Name="Zbozi";
       Text="Zboží";
-      FormClosing+=new System.Windows.Forms.FormClosingEventHandler(Zbozí_FormClosing);
-      Load+=new System.EventHandler(Zbozí_Load);
+      FormClosing+=new System.Windows.Forms.FormClosingEventHandler(Zbozi_FormClosing);
+      Load+=new System.EventHandler(Zbozi_Load);
       KeyDown+=new System.Windows.Forms.KeyEventHandler(Zbozi_KeyDown);
       ((System.ComponentModel.ISupportInitialize)nuMnozstvi).EndInit();
       ((System.ComponentModel.ISupportInitialize)ds).EndInit();

@@ -64,7 +64,7 @@ namespace SkladovaEvidence.Tests
                     {
                         var openDlg = Pole<OpenFileDialog>(z, "openDlg");
                         okna.Dialogy.Enqueue(f => { Pole<ComboBox>(openDlg, "fileNameComboBox").Text = soubor; Pole<Button>(openDlg, "openSaveButton").PerformClick(); });
-                        Klik(z, "btnNahrad");
+                        Klik(z, "btnNahrat");
                         Assert.True(bw.IsBusy);
 
                         okna.Odpoved = DialogResult.No;

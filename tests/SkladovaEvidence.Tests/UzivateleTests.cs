@@ -48,7 +48,7 @@ namespace SkladovaEvidence.Tests
                 using (var z = Ukaz(new Zbozi(host)))
                 {
                     Klik(z, "btnVlozit");
-                    Klik(z, "btnNahrad");
+                    Klik(z, "btnNahrat");
                 }
                 using (var d = Ukaz(new Dodavatele(host))) Klik(d, "btnUpravit");
                 using (var u = Ukaz(new Uzivatele(host))) Klik(u, "btnVlozit");

@@ -68,7 +68,7 @@ namespace SkladovaEvidence.Tests
                 {
                     var openDlg = Pole<OpenFileDialog>(z, "openDlg");
                     okna.Dialogy.Enqueue(f => { Pole<ComboBox>(openDlg, "fileNameComboBox").Text = soubor; Pole<Button>(openDlg, "openSaveButton").PerformClick(); });
-                    Klik(z, "btnNahrad");
+                    Klik(z, "btnNahrat");
                     var bw = Pole<BackgroundWorker>(z, "bw");
                     for (int i = 0; i < 500 && (bw.IsBusy || okna.Zpravy.Count == 0); i++)
                     {
