@@ -342,7 +342,7 @@ namespace SkladovaEvidence
                     cmd.Parameters.Clear();
 
                     // skládání textu příjmu
-                    prijem = prijem + (prijem = "Zboží: " + this.Controls["cbZbozi" + j].Text.Trim() + " Množství: " + this.Controls["nuMnozstvi" + j].Text.Trim() + " Cena: " + this.Controls["tbCena" + j].Text.Trim() + " | ");
+                    prijem += "Zboží: " + this.Controls["cbZbozi" + j].Text.Trim() + " Množství: " + this.Controls["nuMnozstvi" + j].Text.Trim() + " Cena: " + this.Controls["tbCena" + j].Text.Trim() + " | ";
 
                     mnozstviSkladem = 0;
                     i = 0;

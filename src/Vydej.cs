@@ -141,8 +141,8 @@ namespace SkladovaEvidence
 				// Smazat vybrané zboží
 				cbZbozi0.Items.Clear();
 				
-				String polezbo = "ID" + ", " + "NAZEV" + ", " + "POPIS" + ", " + "CENA" + ", " + "MNOZSTVI" + " ";
-				String polezak = "ID" + ", " + "NAZEV" + ", " + "ICO" + ", " + "DIC" + ", " + "PRIJMENI" + ", " + "JMENO" + ", " + "ULICE" + ", " + "MESTO" + ", " + "PSC" + ", " + "TELEFON" + ", " + "EMAIL" + ", " + "KDOZMENIL" + " ";
+				String polezbo = "ID, NAZEV, POPIS, CENA, MNOZSTVI ";
+				String polezak = "ID, NAZEV, ICO, DIC, PRIJMENI, JMENO, ULICE, MESTO, PSC, TELEFON, EMAIL, KDOZMENIL ";
 				
 				cmdGet.CommandText = "select " + polezbo + "from tzbozi order by nazev";
 				daGet = new SqlDataAdapter(cmdGet);
@@ -161,7 +161,7 @@ namespace SkladovaEvidence
 				
 				if (chbFirma.Checked == true)
 				{
-					cmdGet.CommandText = "select " + polezak + "from tzakaznici where osoba = 'P' " + "order by nazev";
+					cmdGet.CommandText = "select " + polezak + "from tzakaznici where osoba = 'P' order by nazev";
 
 					daGet = new SqlDataAdapter(cmdGet);
 					
@@ -175,7 +175,7 @@ namespace SkladovaEvidence
 				}
 				else
 				{
-					cmdGet.CommandText = "select " + polezak + "from tzakaznici where osoba = 'F' " + "order by prijmeni";
+					cmdGet.CommandText = "select " + polezak + "from tzakaznici where osoba = 'F' order by prijmeni";
 
 					daGet = new SqlDataAdapter(cmdGet);
 					
@@ -337,7 +337,7 @@ namespace SkladovaEvidence
 			else
 			{
 				
-				String hledejzbo = "nazev" + " = '" + naz.Replace("'", "''") + "'";
+				String hledejzbo = "nazev = '" + naz.Replace("'", "''") + "'";
 				DataRow[] hledanyzbo = tabZbo.Select(hledejzbo);
 				if (hledanyzbo.Length == 0) return; // zboží není v seznamu, kontroluje se při uložení
 				int mns = Convert.ToInt32(hledanyzbo[0][4]);
@@ -509,7 +509,7 @@ namespace SkladovaEvidence
 					cmdGet.CommandText = "";
 					cmdGet.Parameters.Clear();
 
-					vydej = vydej + (vydej = "Zboží: " + this.Controls["cbZbozi" + u].Text.Trim() + " Množství: " + this.Controls["nuMnozstvi" + u].Text.Trim() + " Cena: " + this.Controls["tbCena" + u].Text.Trim()) + " | ";
+					vydej += "Zboží: " + this.Controls["cbZbozi" + u].Text.Trim() + " Množství: " + this.Controls["nuMnozstvi" + u].Text.Trim() + " Cena: " + this.Controls["tbCena" + u].Text.Trim() + " | ";
 					
 					mnozstviSkladem = 0;
 
