@@ -46,18 +46,15 @@ namespace SkladovaEvidence
                 {
                     case "Prijem":
                         i = 10101;
-                        Prijem pForm = new Prijem(util);
-                        LForm.Add(pForm);
+                        LForm.Add(new Prijem(util));
                         break;
                     case "Vydej":
                         i = 10102;
-                        Vydej vForm = new Vydej(util);
-                        LForm.Add(vForm);
+                        LForm.Add(new Vydej(util));
                         break;
                     case "Zbozi":
                         i = 10103;
-                        Zbozi zForm = new Zbozi(util);
-                        LForm.Add(zForm);
+                        LForm.Add(new Zbozi(util));
                         break;
                     case "FyzOsoby":
                         i = 10104;
@@ -73,18 +70,15 @@ namespace SkladovaEvidence
                         break;
                     case "Dodavatele":
                         i = 10105;
-                        Dodavatele dForm = new Dodavatele(util);
-                        LForm.Add(dForm);
+                        LForm.Add(new Dodavatele(util));
                         break;
                     case "Uzivatele":
                         i = 10106;
-                        Uzivatele uForm = new Uzivatele(util);
-                        LForm.Add(uForm);
+                        LForm.Add(new Uzivatele(util));
                         break;
                     case "Nastaveni":
                         i = 10107;
-                        Nastaveni nForm = new Nastaveni(util);
-                        LForm.Add(nForm);
+                        LForm.Add(new Nastaveni(util));
                         break;
                     default:
                         i = 10109;

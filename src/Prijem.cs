@@ -197,11 +197,9 @@ namespace SkladovaEvidence
         {           
             int z; // z pozice v názvu dynamického prvku
             int o;
-            string n;
 
             Button btn = (Button)sender;
-            n = btn.Name.Substring(9);
-            z = Convert.ToInt32(n);
+            z = Convert.ToInt32(btn.Name.Substring(9));
 
             // posune vše na místo zrušeného řádku
             if (z != pocet)
@@ -258,8 +256,7 @@ namespace SkladovaEvidence
         // metoda zobrazení historie příjmů
         private void btnHistorie_Click(object sender, EventArgs e)
         {
-            PrijemHistorie pH = new PrijemHistorie(util);
-            pH.ShowDialog();
+            new PrijemHistorie(util).ShowDialog();
         }
 
         // ukládání dat do db

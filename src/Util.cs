@@ -236,7 +236,7 @@ namespace SkladovaEvidence
       sifr[1] = (char)rnd.Next(1, ushort.MaxValue);
       sb.Append(CharToHexStr(sifr[0]) + CharToHexStr(sifr[1]));
       cPoc = (char)(pText.Length);
-      sb.Append(CharToHexStr((char)((char)cPoc ^ sifr[0])));
+      sb.Append(CharToHexStr((char)(cPoc ^ sifr[0])));
       iData = sb.Length;
 
       for (i = 0; i < pText.Length; i++)

@@ -327,8 +327,7 @@ namespace SkladovaEvidence
 			
 			System.Windows.Forms.NumericUpDown numericUpDown = (System.Windows.Forms.NumericUpDown) sender;
 			
-			String vstup = numericUpDown.Name.Substring(10);
-			int i = Convert.ToInt32(vstup);
+			int i = Convert.ToInt32(numericUpDown.Name.Substring(10));
 			String naz = this.Controls["cbZbozi" + i].Text.Trim();
 			
 			// Je zboží? zjisteni zda existuje zbozi
@@ -337,14 +336,11 @@ namespace SkladovaEvidence
 			else
 			{
 				
-				String hledejzbo = "nazev = '" + naz.Replace("'", "''") + "'";
-				DataRow[] hledanyzbo = tabZbo.Select(hledejzbo);
+				DataRow[] hledanyzbo = tabZbo.Select("nazev = '" + naz.Replace("'", "''") + "'");
 				if (hledanyzbo.Length == 0) return; // zboží není v seznamu, kontroluje se při uložení
 				int mns = Convert.ToInt32(hledanyzbo[0][4]);
-				String mn = this.Controls["nuMnozstvi" + i].Text.Trim();
 				
-				
-				if (Convert.ToInt32(mn) > mns) { util.PisLog("Vložené množství je větší něž skladové množství.", true, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); }
+				if (Convert.ToInt32(this.Controls["nuMnozstvi" + i].Text.Trim()) > mns) { util.PisLog("Vložené množství je větší něž skladové množství.", true, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); }
 			
 			}
 
@@ -357,8 +353,7 @@ namespace SkladovaEvidence
 			
 			System.Windows.Forms.Button tlacitko = (System.Windows.Forms.Button) sender;
 			
-			String vst = tlacitko.Name.Substring(9);
-			int i = Convert.ToInt32(vst);
+			int i = Convert.ToInt32(tlacitko.Name.Substring(9));
 			
 			if (i != pocet)
 			{
@@ -407,9 +402,7 @@ namespace SkladovaEvidence
 		// Zobrazit historii vydeju
 		void BtnHistorie_Click(object sender, System.EventArgs e)
 		{
-			VydejHistorie _frmVydejHistorie = new VydejHistorie(util);
-			
-			_frmVydejHistorie.ShowDialog();
+			new VydejHistorie(util).ShowDialog();
 		}
 		
 		

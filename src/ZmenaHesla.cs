@@ -257,7 +257,7 @@ namespace SkladovaEvidence
                 // Values are passed as parameters rather than joined into the SQL text; the stored
                 // value is Sifr of the new password.
                 vprikaz.Parameters.Add("@heslo", SqlDbType.VarChar, 200).Value = util.Sifr(tbHeslo.Text);
-                vprikaz.Parameters.Add("@id", SqlDbType.Int).Value = Convert.ToInt32(util.ClsUziv.iId);
+                vprikaz.Parameters.Add("@id", SqlDbType.Int).Value = util.ClsUziv.iId;
                 vprikaz.ExecuteNonQuery();
                 // The update is committed on the transaction that PripojDb attached to the
                 // command.

@@ -339,7 +339,6 @@ namespace SkladovaEvidence {
       string s;
       string[] zbo;
       string[] radky;
-      bool usp=true;
       int poc=0;
       try {
         kde=8301;
